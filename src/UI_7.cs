@@ -30,14 +30,14 @@ public class UI_7 : MonoBehaviour
 	private float alpha_black_7_ui;
 	private float alpha_7_ui = 0;
 	private float alpha_down_7_ui = 1f;
-	private Date playerManagerControl_7_ui;
+	private Date_0 playerManagerControl_7_ui;
 
 	void Start ()
 	{
 		// Requires an object named "PlayerManager" carrying a Date component in the scene, or
 		// Start throws.
 		playerManager_7_ui = GameObject.Find ("PlayerManager");
-		playerManagerControl_7_ui = playerManager_7_ui.gameObject.GetComponent<Date> ();
+		playerManagerControl_7_ui = playerManager_7_ui.gameObject.GetComponent<Date_0> ();
 		// Icons and the black overlay start fully transparent so FixedUpdate can fade them in from
 		// zero.
 		checkPoint_1_7_ui.GetComponent<SpriteRenderer>().material.color = new Color(1f, 1f, 1f, 0);
