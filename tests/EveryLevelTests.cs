@@ -1,5 +1,7 @@
+using System;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>The jobs every level has (L1, L2, L3, L4, L5, L7), each through that level's own scripts.</summary>
@@ -61,16 +63,151 @@ public class EveryLevelTests
 		Assert.Equal(12f, body.velocity.y, 3);
 	}
 
+	[Fact] public void L3_1() => Flip(1);
+	[Fact] public void L3_2() => Flip(2);
+	[Fact] public void L3_3() => Flip(3);
+	[Fact] public void L3_4() => Flip(4, level => {
+		MonoBehaviour box = level["Box"];
+		Play.Contact("OnTriggerStay2D", box.gameObject, level.Get<GameObject>(box, "box_up_up_4_box"));
+		Play.Contact("OnTriggerStay2D", box.gameObject, level.Get<GameObject>(box, "box_up_down_4_box"));
+	});
+	[Fact] public void L3_5() => Flip(5);
+	[Fact] public void L3_6() => Flip(6);
+
+	/// <summary>
+	/// The first flip waits out the cooldown, then turns to the lower side: the canvas hides while the
+	/// white overlay fades in and the vortex grows and speeds up; the step after, the lower terrain
+	/// shows, the vortex is reset, the canvas returns and the player's position is mirrored.
+	/// </summary>
+	static void Flip(int n, Action<Level> ready = null)
+	{
+		Level level = new Level(n);
+		ready?.Invoke(level);
+		MonoBehaviour sleep = level["Sleep"];
+		GameObject canvas = level.Get<GameObject>(sleep, "canvas_#_sleep");
+		GameObject vortex = level.Get<GameObject>(sleep, "vortexBackground_#_sleep");
+		GameObject down = level.Get<GameObject>(sleep, "terrain_down_#_sleep");
+		GameObject up = level.Get<GameObject>(sleep, "terrain_up_#_sleep");
+		level.Press("SleepButton");
+		Assert.Equal(1, level.Get<int>(sleep, "sides_#_sleep"));
+		Engine.Step(19);
+		level.Press("SleepButton");
+		Assert.Equal(0, level.Get<int>(sleep, "sides_#_sleep"));
+
+		Engine.Step(50);
+		Assert.False(canvas.activeSelf);
+		Assert.True(vortex.activeSelf);
+		Assert.Equal(41f, vortex.transform.localScale.x, 3);
+		Assert.Equal(800, level.Get<int>(vortex.GetComponent<MonoBehaviour>(), "rotateSpeed_#_vortex"));
+		Assert.Equal(0.5f, Play.Alpha(level.Get<GameObject>(sleep, "background_sleep_white_#_sleep")), 3);
+		Assert.False(down.activeSelf);
+
+		Engine.Step(51);
+		Assert.True(down.activeSelf);
+		Assert.False(up.activeSelf);
+		Assert.False(vortex.activeSelf);
+		Assert.Equal(1f, vortex.transform.localScale.x);
+		Assert.Equal(600, level.Get<int>(vortex.GetComponent<MonoBehaviour>(), "rotateSpeed_#_vortex"));
+		Assert.True(canvas.activeSelf);
+		Assert.Equal(5.989f, level.player.transform.position.x, 3);
+		Assert.Equal(3.25f, level.player.transform.position.y, 3);
+
+		level.Press("SleepButton");
+		Assert.Equal(0, level.Get<int>(sleep, "sides_#_sleep"));
+		Engine.Step(19);
+		level.Press("SleepButton");
+		Assert.Equal(1, level.Get<int>(sleep, "sides_#_sleep"));
+	}
+
+	[Fact] public void L4_1() => Pause(1);
+	[Fact] public void L4_2() => Pause(2);
+	[Fact] public void L4_3() => Pause(3);
+	[Fact] public void L4_4() => Pause(4);
+	[Fact] public void L4_5() => Pause(5);
+	[Fact] public void L4_6() => Pause(6);
+
+	static void Pause(int n)
+	{
+		Level level = new Level(n);
+		GameObject panel = level.Get<GameObject>(level["UI"], "StopImage_#_ui");
+		panel.SetActive(false);
+		level.Press("StopButton");
+		Assert.True(panel.activeSelf);
+		level.Press("StopQuitButton");
+		Assert.False(panel.activeSelf);
+
+		GameObject first = level.player;
+		level.Press("StopAgainButton");
+		Engine.Step(2);
+		Assert.Equal(level.Scene, Play.Scene);
+		Assert.NotSame(first, level.player);
+		Assert.Same(level.player, GameObject.Find("Player"));
+
+		Play.Progress.bingTuGO = true; // as the ward's chapter select leaves it
+		level.Press("StopGoButton");
+		Engine.Step();
+		Assert.Equal("Game000", Play.Scene);
+		Assert.False(Play.Progress.bingTuGO);
+	}
+
+	[Fact] public void L5_1() => Fragment(1, false, "fragment_down_1_back");
+	[Fact] public void L5_2() => Fragment(2, false, "fragment_down_2_back");
+	[Fact] public void L5_3() => Fragment(3, false, "fragment_down_3_back");
+	[Fact] public void L5_4() => Fragment(4, true, "fragment_up_4_back", "fragment_A_4_back", "fragment_B_4_back");
+	[Fact] public void L5_5() => Fragment(5, false, "fragment_down_5_back");
+	[Fact] public void L5_6() => Fragment(6, false, "fragment_up_6_back");
+
+	/// <summary>
+	/// The first touch adds one to the rank (which starts from the levels cleared before), lights the
+	/// light for 50 steps, plays the sound and fades the fragment out; Back_n hides the copies, at once
+	/// or once the fragment has faded. A second touch counts nothing.
+	/// </summary>
+	static void Fragment(int n, bool onceFaded, params string[] copies)
+	{
+		PlayerPrefs.SetInt("checkpoint_1", 1);
+		Level level = new Level(n);
+		MonoBehaviour piece = level["Fragment"];
+		Text rank = level.Get<Text>(piece, "rank_#_fragment");
+		GameObject light = level.Get<GameObject>(piece, "fragmentLight_#_fragment");
+		Assert.Equal("1", rank.text);
+		level.Enter(level.fragment);
+		level.Enter(level.fragment);
+		Engine.Step();
+		Assert.Equal("2", rank.text);
+		Assert.Single(level.player.GetComponent<AudioSource>().played);
+		foreach (string copy in copies) {
+			Assert.Equal(onceFaded, level.Get<GameObject>(level["Back"], copy).activeSelf);
+		}
+		Engine.Step(48);
+		Assert.True(light.activeSelf);
+		Engine.Step();
+		Assert.False(light.activeSelf);
+		Assert.Equal(0.51f, light.transform.localScale.x, 3);
+
+		Assert.InRange(Play.Until(() => !level.fragment.activeSelf), 0, 3);
+		Engine.Step();
+		foreach (string copy in copies) {
+			Assert.False(level.Get<GameObject>(level["Back"], copy).activeSelf);
+		}
+		level.Enter(level.fragment);
+		Engine.Step();
+		Assert.Equal("2", rank.text);
+		Assert.Single(level.player.GetComponent<AudioSource>().played);
+	}
+
 	[Fact] public void L7_1() => Exit(1, "Game002");
 	[Fact] public void L7_2() => Exit(2, "Game003");
 	[Fact] public void L7_3() => Exit(3, "Game004");
+	[Fact] public void L7_4() => Exit(4, "Game005", level => level["FragmentB"].gameObject);
 	[Fact] public void L7_5() => Exit(5, "Game006");
+	[Fact] public void L7_6() => Exit(6, "Game007");
 
 	/// <summary>
 	/// Reached without the fragment the level counts as passed but not cleared, and the next one
-	/// loads; with the fragment, and sent from the ward, it is cleared and the ward loads again.
+	/// loads; with the fragment (level 4: the B one alone), and sent from the ward, it is cleared
+	/// and the ward loads again.
 	/// </summary>
-	static void Exit(int n, string next)
+	static void Exit(int n, string next, Func<Level, GameObject> taken = null)
 	{
 		Level level = new Level(n);
 		level.Enter(level.exit);
@@ -88,7 +225,7 @@ public class EveryLevelTests
 
 		Play.Fresh();
 		level = new Level(n);
-		level.Enter(level.fragment);
+		level.Enter(taken == null ? level.fragment : taken(level));
 		Play.Progress.bingTuGO = true; // as the ward's chapter select leaves it
 		level.Enter(level.exit);
 		Play.Until(() => Play.Scene != level.Scene);
