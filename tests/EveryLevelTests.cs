@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The jobs every level has (L1, L2, L3, L4, L5, L7), each through that level's own scripts.</summary>
+/// <summary>The jobs that several levels share, each through that level's own scripts.</summary>
 public class EveryLevelTests
 {
 	public EveryLevelTests() => Play.Fresh();
@@ -231,5 +231,110 @@ public class EveryLevelTests
 		Play.Until(() => Play.Scene != level.Scene);
 		Assert.Equal("Game007", Play.Scene);
 		Assert.Equal(1, PlayerPrefs.GetInt("checkpoint_" + n));
+	}
+
+	[Fact] public void L6_3() => Heart(3, "boxWall_3_heart", false, "heart_down_3_back");
+	[Fact] public void L6_4() => Heart(4, "vortexWall_4_heart", true, "heart_up_4_back", "heart_A_4_back", "heart_B_4_back", "heartTerrain_up_4_back", "heartTerrain_A_4_back", "heartTerrain_B_4_back");
+	[Fact] public void L6_5() => Heart(5, "terrain_up_2_5_heart", false, "heart_down_5_back", "terrain_heart_5_back");
+	[Fact] public void L6_6() => Heart(6, "terrain_up_2_6_heart", false, "heart_down_6_back", "terrain_heart_6_back");
+
+	/// <summary>
+	/// The touch lights the heart and plays the sound once; the heart and its wall fade out together
+	/// and are removed, and Back_n hides the copies, at once or once the heart has faded.
+	/// </summary>
+	static void Heart(int n, string wallField, bool onceFaded, params string[] copies)
+	{
+		Level level = new Level(n);
+		MonoBehaviour heart = level["Heart"];
+		GameObject wall = level.Get<GameObject>(heart, wallField);
+		level.Enter(level.heart);
+		level.Enter(level.heart);
+		Engine.Step();
+		Assert.True(level.Get<GameObject>(heart, "heartLight_#_heart").activeSelf);
+		Assert.Single(level.player.GetComponent<AudioSource>().played);
+		foreach (string copy in copies) {
+			Assert.Equal(onceFaded, level.Get<GameObject>(level["Back"], copy).activeSelf);
+		}
+		Engine.Step(20);
+		Assert.Equal(0.58f, Play.Alpha(wall), 3);
+		Assert.Equal(0.58f, Play.Alpha(level.heart), 3);
+		Assert.InRange(Play.Until(() => !level.heart.activeSelf), 23, 27);
+		Assert.False(wall.activeSelf);
+		Engine.Step();
+		foreach (string copy in copies) {
+			Assert.False(level.Get<GameObject>(level["Back"], copy).activeSelf);
+		}
+	}
+
+	[Fact] public void L8_2() => Death(2);
+	[Fact] public void L8_5() => Death(5);
+	[Fact] public void L8_6() => Death(6);
+
+	/// <summary>
+	/// The thorn's touch fades the player's background 0.02 a step and plays the sound once; near half
+	/// alpha the death effect shows and follows the rolling player as it fades; at 0.1 the player hides.
+	/// </summary>
+	static void Death(int n)
+	{
+		GameObject thorn = null, effect = null;
+		Level level = new Level(n, built => {
+			thorn = built.Add("Thorn", Play.Sprite("Thorn", -5f, -2.5f)).gameObject;
+			effect = built.Set(built["Thorn"], "player_die_#_thorn", built.Add("PlayerDie", Play.Sprite("PlayerDie")).gameObject);
+			effect.SetActive(false);
+		});
+		level.Enter(thorn);
+		level.right.OnPointerDown(new PointerEventData());
+		Engine.Step();
+		Assert.Equal(0.98f, Play.Alpha(level.bg), 3);
+		Assert.InRange(Play.Until(() => effect.activeSelf), 22, 26);
+		Assert.InRange(Play.Alpha(level.bg), 0.48f, 0.52f);
+		Engine.Step(5);
+		Assert.Equal(level.player.transform.position.x, effect.transform.position.x);
+		Assert.Equal(0.9f, Play.Alpha(effect), 3);
+		Assert.InRange(Play.Until(() => !level.player.activeSelf), 14, 18);
+		Assert.True(Play.Alpha(level.bg) <= 0.1f);
+		level.Enter(thorn);
+		Assert.Single(level.player.GetComponent<AudioSource>().played);
+	}
+
+	[Fact] public void L10_1() => Scenery(1, "Float");
+	[Fact] public void L10_2() => Scenery(2, "Float");
+	[Fact] public void L10_3() => Scenery(3, "Floats");
+	[Fact] public void L10_4() => Scenery(4, "Float");
+	[Fact] public void L10_5() => Scenery(5, "Float");
+	[Fact] public void L10_6() => Scenery(6, "Float");
+
+	/// <summary>
+	/// A float bobs 0.1 up and down in a 61-step cycle with no drift. A leaf falls, gets its side push
+	/// 30 frames in, fades and respawns at its start after about 317 frames, and at once when touched.
+	/// </summary>
+	static void Scenery(int n, string floatType)
+	{
+		GameObject floating = null, leaf = null;
+		Level level = new Level(n, built => {
+			floating = built.Add(floatType, Play.Sprite("Float", 0f, 1f)).gameObject;
+			leaf = built.Add("Leaf", Play.Sprite("Leaf", 0f, 5f)).gameObject;
+			leaf.AddComponent<Rigidbody2D>();
+		});
+		Engine.Step(29);
+		Assert.Equal(4.7f, leaf.transform.position.y, 3);
+		Assert.InRange(leaf.GetComponent<Rigidbody2D>().velocity.x, -0.6f, 0.58f);
+		Assert.Equal(0.91f, Play.Alpha(leaf), 3);
+		Play.Enter(leaf, level.player);
+		Engine.Step();
+		Assert.Equal(4.99f, leaf.transform.position.y, 3);
+		Assert.Equal(0.997f, Play.Alpha(leaf), 3);
+		Assert.InRange(Play.Until(() => leaf.transform.position.y > 4.995f), 314, 320);
+
+		float[] cycle = new float[61];
+		for (int i = 0; i < 61; i++) {
+			Engine.Step();
+			cycle[i] = floating.transform.position.y;
+		}
+		Assert.Equal(0.1f, System.Linq.Enumerable.Max(cycle) - System.Linq.Enumerable.Min(cycle), 3);
+		for (int i = 0; i < 61; i++) {
+			Engine.Step();
+			Assert.Equal(cycle[i], floating.transform.position.y, 4);
+		}
 	}
 }
