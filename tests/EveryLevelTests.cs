@@ -16,9 +16,15 @@ public class EveryLevelTests
 	[Fact] public void L1_5() => Move(5);
 	[Fact] public void L1_6() => Move(6);
 
+	/// <summary>
+	/// The arrows roll the player and turn its background the other way; both held: left; none: it
+	/// stops. The player wears the saved outfit.
+	/// </summary>
 	static void Move(int n)
 	{
+		PlayerPrefs.SetInt("playerDress", 2);
 		Level level = new Level(n);
+		Assert.Equal("yellow", level.bg.GetComponent<SpriteRenderer>().sprite.name);
 		float x = level.player.transform.position.x;
 		level.right.OnPointerDown(new PointerEventData());
 		Engine.Step(10);

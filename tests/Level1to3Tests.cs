@@ -6,6 +6,23 @@ public class Level1to3Tests
 {
 	public Level1to3Tests() => Play.Fresh();
 
+	/// <summary>While an arrow is held its onLongPress fires every 0.1 s; letting go or leaving ends it.</summary>
+	[Fact]
+	public void L1_1_LongPress()
+	{
+		Level level = new Level(1);
+		int fired = 0;
+		level.right.onLongPress.AddListener(() => fired++);
+		level.right.OnPointerDown(new UnityEngine.EventSystems.PointerEventData());
+		Engine.Step(5);
+		Assert.Equal(0, fired);
+		Engine.Step(45);
+		Assert.InRange(fired, 8, 9);
+		level.right.OnPointerExit(new UnityEngine.EventSystems.PointerEventData());
+		Engine.Step(20);
+		Assert.InRange(fired, 8, 9);
+	}
+
 	[Fact]
 	public void L6_1()
 	{
