@@ -1,8 +1,6 @@
 // Stand-in for the Unity engine: objects, components and transforms, with only the members the
 // game's scripts call. No hierarchy of parents and children.
-using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
