@@ -86,7 +86,7 @@ public static class Program
 
 		Player_0 figure = new GameObject("Player_0").AddComponent<Player_0>();
 		figure.player_0_player = figure.gameObject;
-		figure.playerbg_0_player = Blank("PlayerBg_0", 0f, 0f);
+		figure.playerbg_0_player = Blank("PlayerBg_0");
 		figure.Speed_0_player = 1f;
 		figure.RotateSpeed_0_player = 90f;
 		menu.player = figure.playerbg_0_player;
@@ -95,12 +95,12 @@ public static class Program
 		menu.d_blueplayer_0_ui = Blank("BluePlayer_0", 0f, -2f).AddComponent<ChoicePlayer_0>().gameObject;
 		menu.d_yellowplayer_0_ui = Blank("YellowPlayer_0", 3f, -2f).AddComponent<ChoicePlayer_0>().gameObject;
 
-		GameObject introduce = Blank("PreludeIntroduce_0", 0f, 0f);
-		menu.e_prelude_0_ui = Blank("PreludeText_0", 0f, 0f);
+		GameObject introduce = Blank("PreludeIntroduce_0");
+		menu.e_prelude_0_ui = Blank("PreludeText_0");
 		menu.e_prelude_0_ui.AddComponent<PreludeText_0>().introduce_0_prelude = introduce;
 		PreludeIntroduce_0 introduction = introduce.AddComponent<PreludeIntroduce_0>();
 		introduction.prelude = menu.e_prelude_0_ui;
-		introduction.startGame = Blank("StartGame_0", 0f, 0f);
+		introduction.startGame = Blank("StartGame_0");
 		PlayerGameStart_0 rolling = introduction.startGame.AddComponent<PlayerGameStart_0>();
 		rolling.Speed_0_game = 1f;
 		rolling.RotateSpeed_0_game = 90f;
@@ -115,7 +115,7 @@ public static class Program
 			}
 		}
 
-		GameNameBig_0 big = Blank("GameNameBig_0", 0f, 0f).AddComponent<GameNameBig_0>();
+		GameNameBig_0 big = Blank("GameNameBig_0").AddComponent<GameNameBig_0>();
 		big.a_StartMovie_0_name = menu.a_startMovie_0_ui;
 		big.b_SecondFilm_0_name = menu.b_secondFilm_0_ui;
 		big.b_StartButton_0_name = menu.b_startButton_0_ui;
@@ -133,7 +133,7 @@ public static class Program
 		player.AddComponent<Collider2D>();
 		Player_1 move = player.AddComponent<Player_1>();
 		move.player_1_player = player;
-		move.playerbg_1_player = Blank("PlayerBg_1", 0f, 0f);
+		move.playerbg_1_player = Blank("PlayerBg_1");
 		move.playerbgSprites_1_player = Outfits();
 		move.moveSpeed_1_player = 3f;
 		move.rotateSpeed_1_player = 100f;
@@ -152,7 +152,7 @@ public static class Program
 		sleep = canvas.AddComponent<Sleep_1>();
 		sleep.player_1_sleep = player;
 		sleep.rotateSpeed_1_sleep = 90;
-		sleep.vortexBackground_1_sleep = Blank("Vortex_1", 0f, 0f);
+		sleep.vortexBackground_1_sleep = Blank("Vortex_1");
 		sleep.vortexBackground_1_sleep.AddComponent<Vortex_1>().rotateSpeed_1_vortex = 600;
 		sleep.vortexBackground_1_sleep.SetActive(false);
 
@@ -176,7 +176,7 @@ public static class Program
 	}
 
 	/// <summary>A blank sprite object: missing art is a blank placeholder.</summary>
-	public static GameObject Blank(string name, float x, float y)
+	public static GameObject Blank(string name, float x = 0f, float y = 0f)
 	{
 		GameObject blank = new GameObject(name);
 		blank.AddComponent<SpriteRenderer>();
@@ -197,14 +197,17 @@ public static class Program
 	/// <summary>The player's contact, delivered as Unity's physics would: a trigger message with its collider.</summary>
 	public static void Touch(GameObject target) => target.SendMessage("OnTriggerEnter2D", player.GetComponent<Collider2D>());
 
-	static void Until(Func<bool> done)
+	/// <summary>Steps until the condition holds; the number of steps it took.</summary>
+	public static int Until(Func<bool> done)
 	{
-		for (int i = 0; !done(); i++) {
-			if (i == 5000) {
+		int steps = 0;
+		for (; !done(); steps++) {
+			if (steps == 5000) {
 				throw new TimeoutException("nothing happened in 5000 steps");
 			}
 			Engine.Step();
 		}
+		return steps;
 	}
 
 	static void Say(string line) => Console.WriteLine($"{Time.time,7:F2} s  {line}");

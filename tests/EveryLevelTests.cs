@@ -190,7 +190,7 @@ public class EveryLevelTests
 		Assert.False(light.activeSelf);
 		Assert.Equal(0.51f, light.transform.localScale.x, 3);
 
-		Assert.InRange(Play.Until(() => !level.fragment.activeSelf), 0, 3);
+		Assert.InRange(Program.Until(() => !level.fragment.activeSelf), 0, 3);
 		Engine.Step();
 		foreach (string copy in copies) {
 			Assert.False(level.Get<GameObject>(level["Back"], copy).activeSelf);
@@ -222,7 +222,7 @@ public class EveryLevelTests
 		Assert.False(level["Player"].enabled);
 		Assert.Null(level.player.GetComponent<Rigidbody2D>());
 		Assert.Single(level.player.GetComponent<AudioSource>().played);
-		int steps = Play.Until(() => Play.Scene != level.Scene);
+		int steps = Program.Until(() => Play.Scene != level.Scene);
 		Assert.InRange(steps, 495, 505);
 		Assert.NotEqual(1f, level.bg.transform.right.x);
 		Assert.Equal(next, Play.Scene);
@@ -234,7 +234,7 @@ public class EveryLevelTests
 		level.Enter(taken == null ? level.fragment : taken(level));
 		Play.Progress.bingTuGO = true; // as the ward's chapter select leaves it
 		level.Enter(level.exit);
-		Play.Until(() => Play.Scene != level.Scene);
+		Program.Until(() => Play.Scene != level.Scene);
 		Assert.Equal("Game007", Play.Scene);
 		Assert.Equal(1, PlayerPrefs.GetInt("checkpoint_" + n));
 	}
@@ -264,7 +264,7 @@ public class EveryLevelTests
 		Engine.Step(20);
 		Assert.Equal(0.58f, Play.Alpha(wall), 3);
 		Assert.Equal(0.58f, Play.Alpha(level.heart), 3);
-		Assert.InRange(Play.Until(() => !level.heart.activeSelf), 23, 27);
+		Assert.InRange(Program.Until(() => !level.heart.activeSelf), 23, 27);
 		Assert.False(wall.activeSelf);
 		Engine.Step();
 		foreach (string copy in copies) {
@@ -284,20 +284,20 @@ public class EveryLevelTests
 	{
 		GameObject thorn = null, effect = null;
 		Level level = new Level(n, built => {
-			thorn = built.Add("Thorn", Play.Sprite("Thorn", -5f, -2.5f)).gameObject;
-			effect = built.Set(built["Thorn"], "player_die_#_thorn", built.Add("PlayerDie", Play.Sprite("PlayerDie")).gameObject);
+			thorn = built.Add("Thorn", Program.Blank("Thorn", -5f, -2.5f)).gameObject;
+			effect = built.Set(built["Thorn"], "player_die_#_thorn", built.Add("PlayerDie", Program.Blank("PlayerDie")).gameObject);
 			effect.SetActive(false);
 		});
 		level.Enter(thorn);
 		level.right.OnPointerDown(new PointerEventData());
 		Engine.Step();
 		Assert.Equal(0.98f, Play.Alpha(level.bg), 3);
-		Assert.InRange(Play.Until(() => effect.activeSelf), 22, 26);
+		Assert.InRange(Program.Until(() => effect.activeSelf), 22, 26);
 		Assert.InRange(Play.Alpha(level.bg), 0.48f, 0.52f);
 		Engine.Step(5);
 		Assert.Equal(level.player.transform.position.x, effect.transform.position.x);
 		Assert.Equal(0.9f, Play.Alpha(effect), 3);
-		Assert.InRange(Play.Until(() => !level.player.activeSelf), 14, 18);
+		Assert.InRange(Program.Until(() => !level.player.activeSelf), 14, 18);
 		Assert.True(Play.Alpha(level.bg) <= 0.1f);
 		level.Enter(thorn);
 		Assert.Single(level.player.GetComponent<AudioSource>().played);
@@ -318,8 +318,8 @@ public class EveryLevelTests
 	{
 		GameObject floating = null, leaf = null;
 		Level level = new Level(n, built => {
-			floating = built.Add(floatType, Play.Sprite("Float", 0f, 1f)).gameObject;
-			leaf = built.Add("Leaf", Play.Sprite("Leaf", 0f, 5f)).gameObject;
+			floating = built.Add(floatType, Program.Blank("Float", 0f, 1f)).gameObject;
+			leaf = built.Add("Leaf", Program.Blank("Leaf", 0f, 5f)).gameObject;
 			leaf.AddComponent<Rigidbody2D>();
 		});
 		Engine.Step(29);
@@ -330,7 +330,7 @@ public class EveryLevelTests
 		Engine.Step();
 		Assert.Equal(4.99f, leaf.transform.position.y, 3);
 		Assert.Equal(0.997f, Play.Alpha(leaf), 3);
-		Assert.InRange(Play.Until(() => leaf.transform.position.y > 4.995f), 314, 320);
+		Assert.InRange(Program.Until(() => leaf.transform.position.y > 4.995f), 314, 320);
 
 		float[] cycle = new float[61];
 		for (int i = 0; i < 61; i++) {

@@ -39,7 +39,7 @@ public class Level1to3Tests
 		Assert.Single(level.player.GetComponent<AudioSource>().played);
 		Assert.False(back.heart_down_1_back.activeSelf);
 		Assert.False(back.terrain_down_2_3_back.activeSelf);
-		Assert.InRange(Play.Until(() => !level.heart.activeSelf), 43, 46);
+		Assert.InRange(Program.Until(() => !level.heart.activeSelf), 43, 46);
 		Assert.True(Play.Alpha(heart.terrain_up_2_1_heart) >= 1f);
 		Assert.True(heart.terrain_up_2_1_heart.activeSelf);
 	}
@@ -57,7 +57,7 @@ public class Level1to3Tests
 		Assert.Equal(0.2f, heart.terrain_up_2_2_heart.transform.position.y, 3);
 		Assert.False(back.heart_down_2_back.activeSelf);
 		Assert.False(back.terrain_down_6_2_back.activeSelf);
-		int steps = Play.Until(() => !level.heart.activeSelf);
+		int steps = Program.Until(() => !level.heart.activeSelf);
 		Assert.Equal(0.2f * (steps + 1), heart.terrain_up_2_2_heart.transform.position.y, 3);
 		Engine.Step();
 		Assert.Equal(0.2f * (steps + 1), heart.terrain_up_2_2_heart.transform.position.y, 3);
@@ -68,20 +68,20 @@ public class Level1to3Tests
 	{
 		GameObject guide = null, next = null;
 		new Level(1, level => {
-			guide = level.Add("Guide", Play.Sprite("Guide")).gameObject;
-			next = level.Set(level["Guide"], "guide_1_guide", Play.Sprite("NextGuide"));
+			guide = level.Add("Guide", Program.Blank("Guide")).gameObject;
+			next = level.Set(level["Guide"], "guide_1_guide", Program.Blank("NextGuide"));
 			next.SetActive(false);
 		});
 		Engine.Step(198);
 		Assert.Equal(1f, Play.Alpha(guide));
 		Engine.Step();
 		Assert.Equal(0.99f, Play.Alpha(guide), 3);
-		Assert.InRange(Play.Until(() => !guide.activeSelf), 96, 99);
+		Assert.InRange(Program.Until(() => !guide.activeSelf), 96, 99);
 		Assert.True(next.activeSelf);
 
 		Play.Fresh();
 		PlayerPrefs.SetInt("go_1", 1);
-		new Level(1, level => guide = level.Add("Guide", Play.Sprite("Guide")).gameObject);
+		new Level(1, level => guide = level.Add("Guide", Program.Blank("Guide")).gameObject);
 		Assert.False(guide.activeSelf);
 	}
 
@@ -89,20 +89,20 @@ public class Level1to3Tests
 	public void L9_2()
 	{
 		GameObject guide = null;
-		new Level(2, level => guide = level.Add("Guide", Play.Sprite("Guide")).gameObject);
+		new Level(2, level => guide = level.Add("Guide", Program.Blank("Guide")).gameObject);
 		Engine.Step(198);
 		Assert.Equal(1f, Play.Alpha(guide));
-		Assert.InRange(Play.Until(() => !guide.activeSelf), 97, 100);
+		Assert.InRange(Program.Until(() => !guide.activeSelf), 97, 100);
 
 		Play.Fresh();
 		PlayerPrefs.SetInt("go_1", 1);
-		new Level(2, level => guide = level.Add("Guide", Play.Sprite("Guide")).gameObject);
+		new Level(2, level => guide = level.Add("Guide", Program.Blank("Guide")).gameObject);
 		Engine.Step();
 		Assert.True(guide.activeSelf);
 
 		Play.Fresh();
 		PlayerPrefs.SetInt("go_2", 1);
-		new Level(2, level => guide = level.Add("Guide", Play.Sprite("Guide")).gameObject);
+		new Level(2, level => guide = level.Add("Guide", Program.Blank("Guide")).gameObject);
 		Assert.False(guide.activeSelf);
 	}
 
@@ -110,7 +110,7 @@ public class Level1to3Tests
 	public void L10_1_Lamp()
 	{
 		GameObject lamp = null;
-		new Level(1, level => lamp = level.Add("Lamp", Play.Sprite("Lamp")).gameObject);
+		new Level(1, level => lamp = level.Add("Lamp", Program.Blank("Lamp")).gameObject);
 		Engine.Step(100);
 		float least = 1f, most = 0f;
 		for (int i = 0; i < 200; i++) {
@@ -131,13 +131,13 @@ public class Level1to3Tests
 		Debris_2 debris = null;
 		Level level = new Level(2, built => {
 			StoneControl_2 control = (StoneControl_2)built.Add("StoneControl", new GameObject("StoneControl"));
-			stone = (Stone_2)built.Add("Stone", Play.Sprite("Stone1"));
+			stone = (Stone_2)built.Add("Stone", Program.Blank("Stone1"));
 			control.stone_1_2_stoneControl = stone.gameObject;
-			control.stone_2_2_stoneControl = built.Add("Stone", Play.Sprite("Stone2")).gameObject;
-			control.stone_3_2_stoneControl = built.Add("Stone", Play.Sprite("Stone3")).gameObject;
-			wood = built.Add("Wood", Play.Sprite("Wood")).gameObject;
+			control.stone_2_2_stoneControl = built.Add("Stone", Program.Blank("Stone2")).gameObject;
+			control.stone_3_2_stoneControl = built.Add("Stone", Program.Blank("Stone3")).gameObject;
+			wood = built.Add("Wood", Program.Blank("Wood")).gameObject;
 			debris = (Debris_2)built.Add("Debris", new GameObject("Debris"));
-			debris.box_up_up_2_debris = Play.Sprite("BoxUp");
+			debris.box_up_up_2_debris = Program.Blank("BoxUp");
 			debris.box_up_up_2_debris.AddComponent<Rigidbody2D>();
 			debris.destroryBoxRigidbody2D_2_debris = true;
 		});
@@ -148,10 +148,10 @@ public class Level1to3Tests
 		Assert.Null(wood.GetComponent<Rigidbody2D>());
 		Engine.Step();
 		Assert.NotNull(wood.GetComponent<Rigidbody2D>());
-		Assert.InRange(Play.Until(() => !stone.gameObject.activeSelf), 7, 10);
-		Assert.InRange(Play.Until(() => stone.gameObject.activeSelf), 64, 66);
+		Assert.InRange(Program.Until(() => !stone.gameObject.activeSelf), 7, 10);
+		Assert.InRange(Program.Until(() => stone.gameObject.activeSelf), 64, 66);
 		Assert.True(wood.activeSelf);
-		Assert.InRange(Play.Until(() => !wood.activeSelf), 13, 17);
+		Assert.InRange(Program.Until(() => !wood.activeSelf), 13, 17);
 		Assert.True(Play.Alpha(wood) <= 0.1f);
 		float faded = Play.Alpha(stone.gameObject);
 		Engine.Step(30);
@@ -187,7 +187,7 @@ public class Level1to3Tests
 		GameObject box = null;
 		new Level(2, built => {
 			Debris_2 debris = (Debris_2)built.Add("Debris", new GameObject("Debris"));
-			box = debris.box_up_up_2_debris = Play.Sprite("BoxUp");
+			box = debris.box_up_up_2_debris = Program.Blank("BoxUp");
 			box.AddComponent<Rigidbody2D>();
 			debris.destroryBoxRigidbody2D_2_debris = true;
 		});
@@ -208,7 +208,7 @@ public class Level1to3Tests
 		MonoBehaviour sleep = level["Sleep"];
 		Engine.Step(19);
 		level.right.OnPointerDown(new UnityEngine.EventSystems.PointerEventData());
-		Play.Until(() => level.player.transform.position.x >= 0f);
+		Program.Until(() => level.player.transform.position.x >= 0f);
 		level.right.OnPointerUp(new UnityEngine.EventSystems.PointerEventData());
 		Engine.Step();
 		level.Press("SleepButton");
@@ -241,8 +241,8 @@ public class Level1to3Tests
 		GameObject pinned = null;
 		BoxRigdbody_3 pin = null;
 		Level level = new Level(3, built => {
-			pin = (BoxRigdbody_3)built.Add("BoxRigdbody", Play.Sprite("BoxTrigger"));
-			pinned = pin.box_up_3_bug = Play.Sprite("BoxUp");
+			pin = (BoxRigdbody_3)built.Add("BoxRigdbody", Program.Blank("BoxTrigger"));
+			pinned = pin.box_up_3_bug = Program.Blank("BoxUp");
 			pinned.AddComponent<Rigidbody2D>();
 		});
 		Key_3 key = (Key_3)level["Key"];
@@ -263,7 +263,7 @@ public class Level1to3Tests
 		Engine.Step(20);
 		Assert.Equal(0.58f, Play.Alpha(key.key_up_bg_3_key), 3);
 		Assert.Equal(0.58f, Play.Alpha(key.boxWall_3_key), 3);
-		Play.Until(() => !key.gameObject.activeSelf);
+		Program.Until(() => !key.gameObject.activeSelf);
 		Assert.False(key.boxWall_3_key.activeSelf);
 
 		float top = button.button_up_top_3_button.transform.position.y;

@@ -35,7 +35,7 @@ public class Level4to6Tests
 	{
 		Level level = new Level(4, built => {
 			Turntable_4 table = (Turntable_4)built["Turntable"];
-			table.terrain_up_3_4_turntable = Play.Sprite("TerrainUp3");
+			table.terrain_up_3_4_turntable = Program.Blank("TerrainUp3");
 			table.terrain_up_3_4_turntable.transform.localScale = new Vector3(0.1f, 0.1f, 1f);
 			table.terrain_up_3_4_turntable.SetActive(false);
 		});
@@ -50,7 +50,7 @@ public class Level4to6Tests
 		Assert.False(back.terrain_down_A.activeSelf);
 		Assert.True(back.terrain_down_B.activeSelf);
 		Assert.Equal(0.975f, two.transform.localScale.x, 3);
-		Play.Until(() => three.activeSelf);
+		Program.Until(() => three.activeSelf);
 		Assert.False(two.activeSelf);
 		Engine.Step(40);
 		Assert.Equal(1f, three.transform.localScale.x, 3);
@@ -90,7 +90,7 @@ public class Level4to6Tests
 	{
 		CloudMove_5 cloud = null;
 		Level level = new Level(5, built => {
-			cloud = (CloudMove_5)built.Add("CloudMove", Play.Sprite("CloudMove"));
+			cloud = (CloudMove_5)built.Add("CloudMove", Program.Blank("CloudMove"));
 			cloud.speed_5_cloudmove = 1f;
 		});
 		Prismatic_5 prismatic = (Prismatic_5)level["Prismatic"];
@@ -108,7 +108,7 @@ public class Level4to6Tests
 		Assert.False(back.terrain_down_3_5_back.activeSelf);
 		Play.Contact("OnTriggerStay2D", door.gameObject, level.player);
 		Assert.True(door.pdoor_5_door.activeSelf);
-		Assert.InRange(Play.Until(() => !prismatic.gameObject.activeSelf), 44, 47);
+		Assert.InRange(Program.Until(() => !prismatic.gameObject.activeSelf), 44, 47);
 		Play.Contact("OnTriggerStay2D", door.gameObject, level.player);
 		Assert.False(door.pdoor_5_door.activeSelf);
 		Play.Contact("OnTriggerExit2D", door.gameObject, level.player);
@@ -127,7 +127,7 @@ public class Level4to6Tests
 
 		Play.Fresh();
 		new Level(5, built => {
-			cloud = (CloudMove_5)built.Add("CloudMove", Play.Sprite("CloudMove"));
+			cloud = (CloudMove_5)built.Add("CloudMove", Program.Blank("CloudMove"));
 			cloud.speed_5_cloudmove = 1f;
 		});
 		Engine.Step(59);
@@ -164,13 +164,13 @@ public class Level4to6Tests
 		Level level = new Level(6, built => {
 			barb = (Barb_6)built.Add("Barb", new GameObject("Barb"));
 			barb.triangle_up_6_barb = built["Triangle"].gameObject;
-			door = (Door_6)built.Add("Door", Play.Sprite("Door"));
+			door = (Door_6)built.Add("Door", Program.Blank("Door"));
 			StoneControl_6 control = (StoneControl_6)built.Add("StoneControl", new GameObject("StoneControl"));
-			stone = (Stone_6)built.Add("Stone", Play.Sprite("Stone1"));
+			stone = (Stone_6)built.Add("Stone", Program.Blank("Stone1"));
 			control.stone_1_6_stoneControl = stone.gameObject;
-			control.stone_2_6_stoneControl = built.Add("Stone", Play.Sprite("Stone2")).gameObject;
-			control.stone_3_6_stoneControl = built.Add("Stone", Play.Sprite("Stone3")).gameObject;
-			wood = built.Add("Wood", Play.Sprite("Wood")).gameObject;
+			control.stone_2_6_stoneControl = built.Add("Stone", Program.Blank("Stone2")).gameObject;
+			control.stone_3_6_stoneControl = built.Add("Stone", Program.Blank("Stone3")).gameObject;
+			wood = built.Add("Wood", Program.Blank("Wood")).gameObject;
 		});
 		Triangle_6 triangle = (Triangle_6)level["Triangle"];
 		Cloud_6 cloud = (Cloud_6)level["Cloud"];
@@ -199,7 +199,7 @@ public class Level4to6Tests
 		Assert.True(cloud.cloud_1_6_cloud.activeSelf);
 		Assert.Equal(0.12f, Play.Alpha(cloud.cloud_2_6_cloud), 3);
 		Assert.False(back.cloud_down_6_back.activeSelf);
-		Play.Until(() => !cloud.gameObject.activeSelf);
+		Program.Until(() => !cloud.gameObject.activeSelf);
 		Assert.True(Play.Alpha(cloud.cloud_1_6_cloud) > 0.95f);
 
 		Play.Contact("OnTriggerStay2D", door.gameObject, level.player);
@@ -214,8 +214,8 @@ public class Level4to6Tests
 		Engine.Step();
 		Assert.NotNull(wood.GetComponent<Rigidbody2D>());
 		Assert.False(stone.gameObject.activeSelf);
-		Assert.InRange(Play.Until(() => stone.gameObject.activeSelf), 58, 60);
-		Assert.InRange(Play.Until(() => !wood.activeSelf), 46, 50);
+		Assert.InRange(Program.Until(() => stone.gameObject.activeSelf), 58, 60);
+		Assert.InRange(Program.Until(() => !wood.activeSelf), 46, 50);
 		Assert.True(Play.Alpha(wood) <= 0.1f);
 	}
 }

@@ -20,7 +20,7 @@ public class MenuTests
 		Assert.NotNull(big);
 		Assert.Null(GameObject.Find("GameName_0"));
 		Assert.False(menu.b_startButton_0_ui.activeSelf);
-		Assert.InRange(Play.Until(() => menu.b_startButton_0_ui.activeSelf), 97, 101);
+		Assert.InRange(Program.Until(() => menu.b_startButton_0_ui.activeSelf), 97, 101);
 		Assert.True(Play.Alpha(big) <= 0.02f);
 		Assert.True(menu.b_secondFilm_0_ui.activeSelf);
 		Assert.True(menu.b_quitButton_0_ui.activeSelf);
@@ -41,7 +41,7 @@ public class MenuTests
 	public void M2()
 	{
 		Checkpoint_0 menu = Menu();
-		Play.Until(() => menu.b_startButton_0_ui.activeSelf);
+		Program.Until(() => menu.b_startButton_0_ui.activeSelf);
 		menu.StartButton();
 		Assert.False(menu.b_startButton_0_ui.activeSelf);
 		Assert.True(menu.c_choiceFilm_0_ui.activeSelf);
@@ -104,15 +104,15 @@ public class MenuTests
 	public void M4()
 	{
 		Checkpoint_0 menu = Menu();
-		Play.Until(() => menu.b_startButton_0_ui.activeSelf);
+		Program.Until(() => menu.b_startButton_0_ui.activeSelf);
 		menu.StartButton();
 		menu.BlueButton();
 		menu.Checkpoint1();
 		Assert.True(menu.e_prelude_0_ui.activeSelf);
 		Assert.False(menu.c_firstButton_0_ui.activeSelf);
 		PreludeIntroduce_0 introduce = menu.e_prelude_0_ui.GetComponent<PreludeText_0>().introduce_0_prelude.GetComponent<PreludeIntroduce_0>();
-		Assert.InRange(Play.Until(() => introduce.gameObject.activeSelf), 359, 362);
-		Assert.InRange(Play.Until(() => introduce.startGame.activeSelf), 359, 362);
+		Assert.InRange(Program.Until(() => introduce.gameObject.activeSelf), 359, 362);
+		Assert.InRange(Program.Until(() => introduce.startGame.activeSelf), 359, 362);
 		Assert.False(menu.e_prelude_0_ui.activeSelf);
 
 		PlayerGameStart_0 rolling = introduce.startGame.GetComponent<PlayerGameStart_0>();
@@ -121,7 +121,7 @@ public class MenuTests
 		Assert.Equal(x + 1f, rolling.player_0_game.transform.position.x, 3);
 		Assert.Equal(1f, rolling.playerbg_0_game.transform.right.y, 3);
 		Assert.Equal("Game000", Play.Scene);
-		Assert.InRange(Play.Until(() => Play.Scene == "Game001"), 262, 270);
+		Assert.InRange(Program.Until(() => Play.Scene == "Game001"), 262, 270);
 		Assert.Equal(1, PlayerPrefs.GetInt("playerDress"));
 
 		// The figure only rolls once its screen has come down to y = 0.1.
@@ -202,7 +202,7 @@ public class MenuTests
 		Assert.Equal(2, manager.playerDress);
 		level.Enter(level.fragment);
 		level.Enter(level.exit);
-		Play.Until(() => Play.Scene == "Game002");
+		Program.Until(() => Play.Scene == "Game002");
 		Assert.Same(manager, Play.Progress);
 
 		Engine.Reset();

@@ -41,25 +41,6 @@ public static class Play
 
 	public static string Scene => SceneManager.GetActiveScene().name;
 
-	/// <summary>Steps until the condition holds; the number of steps it took.</summary>
-	public static int Until(Func<bool> done, int most = 3000)
-	{
-		int steps = 0;
-		while (!done()) {
-			Assert.True(steps++ < most, "nothing happened in " + most + " steps");
-			Engine.Step();
-		}
-		return steps;
-	}
-
-	public static GameObject Sprite(string name, float x = 0f, float y = 0f)
-	{
-		GameObject o = new GameObject(name);
-		o.AddComponent<SpriteRenderer>();
-		o.transform.position = new Vector3(x, y, 0f);
-		return o;
-	}
-
 	public static float Alpha(GameObject o) => o.GetComponent<SpriteRenderer>().material.color.a;
 
 	public static Date_0 Progress => GameObject.Find("PlayerManager").GetComponent<Date_0>();
@@ -88,17 +69,17 @@ public class Level
 			if (GameObject.Find("PlayerManager") == null) {
 				new GameObject("PlayerManager").AddComponent<Date_0>();
 			}
-			player = Play.Sprite("Player", -6f, -2.5f);
+			player = Program.Blank("Player", -6f, -2.5f);
 			player.AddComponent<Rigidbody2D>();
 			player.AddComponent<AudioSource>();
 			player.AddComponent<Collider2D>();
-			bg = Play.Sprite("PlayerBg");
+			bg = Program.Blank("PlayerBg");
 			right = new GameObject("RightButton").AddComponent<OnButtonPressed>();
 			left = new GameObject("LeftButton").AddComponent<OnButtonPressed>();
 			MonoBehaviour move = Add("Player", player);
 			Set(move, "right_button_#_player", right.gameObject);
 			Set(move, "left_button_#_player", left.gameObject);
-			Set(move, "playerbgSprites_#_player", new[] { new Sprite { name = "red" }, new Sprite { name = "blue" }, new Sprite { name = "yellow" } });
+			Set(move, "playerbgSprites_#_player", Program.Outfits());
 			Set(move, "moveSpeed_#_player", 3f);
 			Set(move, "rotateSpeed_#_player", 100f);
 
@@ -108,16 +89,16 @@ public class Level
 			left.onLongPress.AddListener(() => Press("LeftButton"));
 			MonoBehaviour sleep = Add("Sleep", ui);
 			Set(sleep, "rotateSpeed_#_sleep", 90);
-			GameObject vortex = Play.Sprite("Vortex");
+			GameObject vortex = Program.Blank("Vortex");
 			Set(Add("Vortex", vortex), "rotateSpeed_#_vortex", 600);
 			vortex.SetActive(false);
 			Set(sleep, "vortexBackground_#_sleep", vortex);
 
-			fragment = Play.Sprite("Fragment", -2f, -2.5f);
+			fragment = Program.Blank("Fragment", -2f, -2.5f);
 			Set(Add("Fragment", fragment), "fragmentLight_#_fragment", Light("FragmentLight"));
-			heart = Play.Sprite("Heart", 2f, -2.5f);
+			heart = Program.Blank("Heart", 2f, -2.5f);
 			Set(Add("Heart", heart), "heartLight_#_heart", Light("HeartLight"));
-			exit = Play.Sprite("Go", 7f, -2.5f);
+			exit = Program.Blank("Go", 7f, -2.5f);
 			Add("Go", exit);
 			Parts(Add("Back", n == 4 ? ui : new GameObject("Back")));
 			more?.Invoke(this);
@@ -134,30 +115,30 @@ public class Level
 		Set(back, "heart_up_#_back", heart);
 		int regions = n == 2 || n == 4 ? 4 : n == 5 ? 2 : 0;
 		for (int i = 1; i <= regions; i++) {
-			Set(back, (n == 4 ? "box_position_" : "region_") + i + "_#_back", Add("Region", Play.Sprite("Region" + i), "Region" + i).gameObject);
+			Set(back, (n == 4 ? "box_position_" : "region_") + i + "_#_back", Add("Region", Program.Blank("Region" + i), "Region" + i).gameObject);
 		}
 		if (n == 3) {
-			Add("Region", Play.Sprite("Region", 2f, -3.5f));
-			Set(back, "key_up_3_back", Set(this["UI"], "key_3_ui", Add("Key", Play.Sprite("Key", -4f, -2.5f)).gameObject));
-			GameObject button = Set(back, "button_up_3_back", Add("Button", Play.Sprite("Button", 3f, -4f)).gameObject);
-			MonoBehaviour platform = Add("Platform", Play.Sprite("Platform", 4f, -4f));
+			Add("Region", Program.Blank("Region", 2f, -3.5f));
+			Set(back, "key_up_3_back", Set(this["UI"], "key_3_ui", Add("Key", Program.Blank("Key", -4f, -2.5f)).gameObject));
+			GameObject button = Set(back, "button_up_3_back", Add("Button", Program.Blank("Button", 3f, -4f)).gameObject);
+			MonoBehaviour platform = Add("Platform", Program.Blank("Platform", 4f, -4f));
 			Set(platform, "button_up_3_platform", button);
 			Set(this["UI"], "platform_3_sleep", platform.gameObject);
 		} else if (n == 4) {
-			Set(this["UI"], "box_region_3_ui", Add("Box", Play.Sprite("Box")).gameObject);
-			GameObject turntable = Set(back, "turntable_up_4_back", Play.Sprite("Turntable", 0f, 2f));
+			Set(this["UI"], "box_region_3_ui", Add("Box", Program.Blank("Box")).gameObject);
+			GameObject turntable = Set(back, "turntable_up_4_back", Program.Blank("Turntable", 0f, 2f));
 			Add("Vortex", turntable, "TurntableVortex");
 			Add("Turntable", turntable);
-			MonoBehaviour other = Add("Fragment", Play.Sprite("FragmentB", 4f, -2.5f), "FragmentB");
+			MonoBehaviour other = Add("Fragment", Program.Blank("FragmentB", 4f, -2.5f), "FragmentB");
 			Set(other, "fragmentLight_#_fragment", Light("FragmentLightB"));
 			Set(this["Go"], "fragment_B_4_go", other);
 		} else if (n == 5) {
-			MonoBehaviour prismatic = Add("Prismatic", Play.Sprite("Prismatic", 0f, -2.5f));
-			Set(prismatic, "door_5_prismatic", Add("Door", Play.Sprite("Door", 4f, -2.5f)).gameObject);
+			MonoBehaviour prismatic = Add("Prismatic", Program.Blank("Prismatic", 0f, -2.5f));
+			Set(prismatic, "door_5_prismatic", Add("Door", Program.Blank("Door", 4f, -2.5f)).gameObject);
 			Set(back, "prismatic_up_5_back", prismatic.gameObject);
 		} else if (n == 6) {
-			Set(back, "cloud_up_6_back", Add("Cloud", Play.Sprite("Cloud", 0f, -2.5f)).gameObject);
-			Set(back, "triangle_up_6_back", Add("Triangle", Play.Sprite("Triangle", 4f, -2.5f)).gameObject);
+			Set(back, "cloud_up_6_back", Add("Cloud", Program.Blank("Cloud", 0f, -2.5f)).gameObject);
+			Set(back, "triangle_up_6_back", Add("Triangle", Program.Blank("Triangle", 4f, -2.5f)).gameObject);
 		}
 	}
 
@@ -176,7 +157,7 @@ public class Level
 
 	public GameObject Light(string name)
 	{
-		GameObject light = Play.Sprite(name);
+		GameObject light = Program.Blank(name);
 		Add("Light", light);
 		light.SetActive(false);
 		return light;

@@ -15,12 +15,12 @@ public class WardTests
 				new GameObject("PlayerManager").AddComponent<Date_0>();
 			}
 			ward = new GameObject("UI_7").AddComponent<UI_7>();
-			GameGG_7 walk = Play.Sprite("GameGG_7").AddComponent<GameGG_7>();
-			walk.player_7_gg = Play.Sprite("Player_7");
+			GameGG_7 walk = Program.Blank("GameGG_7").AddComponent<GameGG_7>();
+			walk.player_7_gg = Program.Blank("Player_7");
 			walk.player_7_gg.AddComponent<Rigidbody2D>();
-			walk.bigBlackBackground_7_gg = Play.Sprite("BigBlackBackground_7");
+			walk.bigBlackBackground_7_gg = Program.Blank("BigBlackBackground_7");
 			walk.bigBlackBackground_7_gg.transform.localScale = new Vector3(3f, 3f, 1f);
-			walk.gameEnd = Play.Sprite("GameEnd_7");
+			walk.gameEnd = Program.Blank("GameEnd_7");
 			walk.gameEnd.AddComponent<GameEnd_7>();
 			ward.gameGG = walk.gameObject;
 			new GameObject("Balloon_7").AddComponent<Balloon_7>();
@@ -42,13 +42,13 @@ public class WardTests
 		Engine.Step(49);
 		Assert.Equal(0.5f, Play.Alpha(ward.checkPoint_2_7_ui), 2);
 		Assert.False(ward.bingTuBackground_7_ui.activeSelf);
-		Play.Until(() => ward.bingTuBackground_7_ui.activeSelf);
+		Program.Until(() => ward.bingTuBackground_7_ui.activeSelf);
 		Assert.Equal(0.99f, Play.Alpha(ward.checkPoint_1_7_ui), 3);
 		Engine.Step(49);
 		Assert.Equal(0.5f, Play.Alpha(ward.checkPoint_1_7_ui), 2);
 		Assert.Equal(0.5f, Play.Alpha(ward.checkPoint_4_7_ui), 2);
 		Assert.InRange(Play.Alpha(ward.checkPoint_2_7_ui), 1f, 1.02f);
-		Assert.InRange(Play.Until(() => !ward.checkPoint_1_7_ui.activeSelf), 38, 42);
+		Assert.InRange(Program.Until(() => !ward.checkPoint_1_7_ui.activeSelf), 38, 42);
 		Assert.False(ward.checkPointButton_1_7_ui.activeSelf);
 		Assert.False(ward.checkPoint_4_7_ui.activeSelf);
 		Assert.False(ward.checkPointButton_4_7_ui.activeSelf);
@@ -62,7 +62,7 @@ public class WardTests
 		Level level = new Level(3);
 		Assert.True(Play.Progress.bingTuGO);
 		level.Enter(level.exit);
-		Play.Until(() => Play.Scene != "Game003");
+		Program.Until(() => Play.Scene != "Game003");
 		Assert.Equal("Game007", Play.Scene);
 
 		Ward().Quit_7();
@@ -90,10 +90,10 @@ public class WardTests
 		PlayerPrefs.SetInt("checkpoint_6", 1);
 		Engine.Reset();
 		ward = Ward();
-		Play.Until(() => !ward.quitButton_7_ui.activeSelf);
-		Assert.InRange(Play.Until(() => ward.blackBackground_7_ui.activeSelf), 88, 90);
+		Program.Until(() => !ward.quitButton_7_ui.activeSelf);
+		Assert.InRange(Program.Until(() => ward.blackBackground_7_ui.activeSelf), 88, 90);
 		Assert.Equal(0.02f, Play.Alpha(ward.blackBackground_7_ui), 3);
-		Assert.InRange(Play.Until(() => ward.gameGG.activeSelf), 89, 91);
+		Assert.InRange(Program.Until(() => ward.gameGG.activeSelf), 89, 91);
 		Assert.False(ward.gameOver.activeSelf);
 
 		GameGG_7 walk = ward.gameGG.GetComponent<GameGG_7>();
@@ -114,16 +114,16 @@ public class WardTests
 		Assert.InRange(hops, 3, 4);
 		Assert.Equal(170 * 0.7f * 0.02f, walk.player_7_gg.transform.position.x, 2);
 		Assert.Equal(2.98f, walk.bigBlackBackground_7_gg.transform.localScale.x, 3);
-		Assert.InRange(Play.Until(() => walk.bigBlackBackground_7_gg.transform.localScale.x <= 1f), 97, 100);
-		Assert.InRange(Play.Until(() => walk.gameEnd.activeSelf), 118, 121);
+		Assert.InRange(Program.Until(() => walk.bigBlackBackground_7_gg.transform.localScale.x <= 1f), 97, 100);
+		Assert.InRange(Program.Until(() => walk.gameEnd.activeSelf), 118, 121);
 		Assert.False(ward.gameGG.activeSelf);
 
 		GameEnd_7 end = walk.gameEnd.GetComponent<GameEnd_7>();
 		Engine.Step(150);
 		Assert.Equal(0.55f, Play.Alpha(end.gameTxt_7_end), 2);
-		Assert.InRange(Play.Until(() => Play.Alpha(end.gameTxt_7_end) > 0.9f), 150, 153);
+		Assert.InRange(Program.Until(() => Play.Alpha(end.gameTxt_7_end) > 0.9f), 150, 153);
 		Assert.False(end.gameEnd_7_end.activeSelf);
-		Assert.InRange(Play.Until(() => end.gameEnd_7_end.activeSelf), 472, 478);
+		Assert.InRange(Program.Until(() => end.gameEnd_7_end.activeSelf), 472, 478);
 		Assert.False(end.gameTxt_7_end.activeSelf);
 
 		Transform balloon = GameObject.Find("Balloon_7").transform;
