@@ -188,7 +188,7 @@ public static class Program
 
 	static GameObject Light(string name)
 	{
-		GameObject light = Blank(name, 0f, 0f);
+		GameObject light = Blank(name);
 		light.AddComponent<Light_1>();
 		light.SetActive(false);
 		return light;

@@ -97,6 +97,23 @@ public class Level4to6Tests
 		Door_5 door = (Door_5)level["Door"];
 		Back_5 back = (Back_5)level["Back"];
 
+		Engine.Step(59);
+		Assert.Equal(1.2f, cloud.transform.position.x, 3);
+		Engine.Step(120);
+		Assert.Equal(-1.2f, cloud.transform.position.x, 3);
+		Engine.Step(60);
+		Assert.Equal(0f, cloud.transform.position.x, 3);
+		Engine.Step(21);
+		float x = level.player.transform.position.x;
+		for (int i = 0; i < 20; i++) {
+			Play.Contact("OnTriggerStay2D", cloud.gameObject, level.player);
+			Engine.Step();
+		}
+		Assert.Equal(x + 0.4f, level.player.transform.position.x, 3);
+		Engine.Step(60);
+		Assert.Equal(x + 0.4f, level.player.transform.position.x, 3);
+		Assert.Equal(0.4f, cloud.transform.position.x, 3);
+
 		Play.Contact("OnTriggerStay2D", door.gameObject, level.player);
 		Assert.True(door.pdoor_5_door.activeSelf);
 		level.Enter(prismatic.gameObject);
@@ -124,29 +141,6 @@ public class Level4to6Tests
 		Engine.Step();
 		Assert.False(back.box_2_5_back.activeSelf);
 		Assert.True(back.terrain_down_4_5_back.activeSelf);
-
-		Play.Fresh();
-		new Level(5, built => {
-			cloud = (CloudMove_5)built.Add("CloudMove", Program.Blank("CloudMove"));
-			cloud.speed_5_cloudmove = 1f;
-		});
-		Engine.Step(59);
-		Assert.Equal(1.2f, cloud.transform.position.x, 3);
-		Engine.Step(120);
-		Assert.Equal(-1.2f, cloud.transform.position.x, 3);
-		Engine.Step(60);
-		Assert.Equal(0f, cloud.transform.position.x, 3);
-		Engine.Step(21);
-		GameObject player = GameObject.Find("Player");
-		float x = player.transform.position.x;
-		for (int i = 0; i < 20; i++) {
-			Play.Contact("OnTriggerStay2D", cloud.gameObject, player);
-			Engine.Step();
-		}
-		Assert.Equal(x + 0.4f, player.transform.position.x, 3);
-		Engine.Step(60);
-		Assert.Equal(x + 0.4f, player.transform.position.x, 3);
-		Assert.Equal(0.4f, cloud.transform.position.x, 3);
 	}
 
 	/// <summary>
