@@ -32,7 +32,8 @@ public static class Program
 		} else {
 			Say("the title has faded: the start screen shows");
 			menu.StartButton();
-			Say($"Start pressed: level select shows: {menu.c_firstButton_0_ui.activeSelf}");
+			Engine.Step(150);
+			Say($"Start pressed, 150 steps on: level select shows {menu.c_firstButton_0_ui.activeSelf}, the start screen {menu.b_startButton_0_ui.activeSelf}");
 		}
 
 		menu.ChoiceDress();
@@ -115,13 +116,17 @@ public static class Program
 			}
 		}
 
+		// Both titles lie inside the title film: once it is hidden, they stop.
 		GameNameBig_0 big = Blank("GameNameBig_0").AddComponent<GameNameBig_0>();
+		big.transform.SetParent(menu.a_startMovie_0_ui.transform);
 		big.a_StartMovie_0_name = menu.a_startMovie_0_ui;
 		big.b_SecondFilm_0_name = menu.b_secondFilm_0_ui;
 		big.b_StartButton_0_name = menu.b_startButton_0_ui;
 		big.b_QuitButton_0_name = menu.b_quitButton_0_ui;
 		big.gameObject.SetActive(false);
-		new GameObject("GameName_0").AddComponent<GameName_0>().gameNameBig = big.gameObject;
+		GameName_0 title = new GameObject("GameName_0").AddComponent<GameName_0>();
+		title.transform.SetParent(menu.a_startMovie_0_ui.transform);
+		title.gameNameBig = big.gameObject;
 	}
 
 	/// <summary>Level 1, with the values its scene sets.</summary>

@@ -46,6 +46,11 @@ public class MenuTests
 		Assert.False(menu.b_startButton_0_ui.activeSelf);
 		Assert.True(menu.c_choiceFilm_0_ui.activeSelf);
 		Assert.True(menu.c_sixthButton_0_ui.activeSelf);
+		// The titles lie inside the hidden title film, so they no longer bring the start screen back.
+		Engine.Step(150);
+		Assert.False(menu.b_startButton_0_ui.activeSelf);
+		Assert.False(menu.b_secondFilm_0_ui.activeSelf);
+		Assert.True(menu.c_firstButton_0_ui.activeSelf);
 		menu.ToSecondFilmButton();
 		Assert.True(menu.b_startButton_0_ui.activeSelf);
 		Assert.False(menu.c_firstButton_0_ui.activeSelf);
@@ -63,6 +68,9 @@ public class MenuTests
 		PlayerPrefs.SetInt("go_1", 1);
 		Checkpoint_0 menu = Menu();
 		Assert.False(menu.a_startMovie_0_ui.activeSelf);
+		Assert.True(menu.c_firstButton_0_ui.activeSelf);
+		Engine.Step(150);
+		Assert.False(menu.b_startButton_0_ui.activeSelf);
 		Assert.True(menu.c_firstButton_0_ui.activeSelf);
 		Assert.False(menu.c_1_n_0_ui.activeSelf);
 		Assert.True(menu.c_1_l_0_ui.activeSelf);

@@ -5,6 +5,8 @@
 //   Engine.Register(name, lay)  registers the layout that builds the scene of that name
 //   Engine.Reset()              forgets every object, timer and scene; PlayerPrefs read again from its file
 //   Engine.Blanks()             gives each empty public GameObject or Text field a blank placeholder
+//   Transform.SetParent(parent) lays an object inside another, as the scene does: a hidden parent
+//                               stops and hides what lies inside it
 // A scene's layout is built, and its blanks filled, when SceneManager.LoadScene takes effect.
 using System;
 using System.Collections.Generic;
@@ -42,9 +44,9 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Awake and Start once, in the first step in which a behaviour's object is active and it is
-		/// enabled; then FixedUpdate and Update, in the order the behaviours were created. Destroys,
-		/// timers and a scene load take effect at the end of the step.
+		/// Awake and Start once, in the first step in which a behaviour's object is active in the
+		/// hierarchy and it is enabled; then FixedUpdate and Update, in the order the behaviours were
+		/// created. Destroys, timers and a scene load take effect at the end of the step.
 		/// </summary>
 		public static void Step(int n = 1)
 		{
@@ -122,7 +124,7 @@ namespace UnityEngine
 			}
 		}
 
-		static bool Runs(MonoBehaviour b) => b.enabled && b.gameObject.activeSelf;
+		static bool Runs(MonoBehaviour b) => b.enabled && b.gameObject.activeInHierarchy;
 
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: objects, components and transforms, with only the members the
-// game's scripts call. No hierarchy of parents and children.
+// game's scripts call. A transform may have a parent: an object runs and is found only while it
+// and every parent of it are active.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -38,6 +39,7 @@ namespace UnityEngine
 		internal bool kept;
 
 		public bool activeSelf { get; private set; } = true;
+		public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 		public Transform transform { get; }
 		public GameObject gameObject => this;
 
@@ -70,8 +72,8 @@ namespace UnityEngine
 			return component;
 		}
 
-		/// <summary>The first active object of that name, else null.</summary>
-		public static GameObject Find(string name) => Engine.objects.Find(o => o.activeSelf && o.name == name);
+		/// <summary>The first object of that name that is active in the hierarchy, else null.</summary>
+		public static GameObject Find(string name) => Engine.objects.Find(o => o.activeInHierarchy && o.name == name);
 
 		/// <summary>Calls the method, public or private, on every behaviour of the object that has it.</summary>
 		public void SendMessage(string methodName, object value)
@@ -105,6 +107,7 @@ namespace UnityEngine
 		public Vector3 position { get; set; }
 		public Vector3 localScale { get; set; } = new Vector3(1f, 1f, 1f);
 		public Quaternion rotation { get; set; } = Quaternion.identity;
+		public Transform parent { get; private set; }
 
 		public Vector3 up => rotation * Vector3.up;
 		public Vector3 right => rotation * Vector3.right;
@@ -114,5 +117,8 @@ namespace UnityEngine
 
 		/// <summary>Turns by Euler angles, in degrees, about the object's own axes.</summary>
 		public void Rotate(Vector3 eulers) => rotation = rotation * Quaternion.Euler(eulers);
+
+		/// <summary>Puts the object inside the parent; its position stays where it is.</summary>
+		public void SetParent(Transform parent) => this.parent = parent;
 	}
 }
