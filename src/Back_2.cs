@@ -55,8 +55,7 @@ public class Back_2 : MonoBehaviour {
         if (!heartControl_2_back.isrunning_2_heart)
         {
             heart_down_2_back.gameObject.SetActive(false);
-            // Hides down terrain 2 once the heart is taken, but the box 1 check below runs later
-            // in the same step and overrides it.
+            // Hides down terrain 2 once the heart is taken; the box 1 check below keeps it hidden.
             terrain_down_2_2_back.gameObject.SetActive(false);
             terrain_down_6_2_back.gameObject.SetActive(false);
         }
@@ -77,7 +76,7 @@ public class Back_2 : MonoBehaviour {
         else
         {
             box_1_2_back.gameObject.SetActive(false);
-            terrain_down_2_2_back.gameObject.SetActive(true);
+            terrain_down_2_2_back.gameObject.SetActive(heartControl_2_back.isrunning_2_heart);
         }
 
         if (box_2_Control_2_back.isinhere_2_region == true)

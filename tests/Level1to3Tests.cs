@@ -57,10 +57,12 @@ public class Level1to3Tests
 		Assert.Equal(0.2f, heart.terrain_up_2_2_heart.transform.position.y, 3);
 		Assert.False(back.heart_down_2_back.activeSelf);
 		Assert.False(back.terrain_down_6_2_back.activeSelf);
+		Assert.False(back.terrain_down_2_2_back.activeSelf);
 		int steps = Program.Until(() => !level.heart.activeSelf);
 		Assert.Equal(0.2f * (steps + 1), heart.terrain_up_2_2_heart.transform.position.y, 3);
 		Engine.Step();
 		Assert.Equal(0.2f * (steps + 1), heart.terrain_up_2_2_heart.transform.position.y, 3);
+		Assert.False(back.terrain_down_2_2_back.activeSelf);
 	}
 
 	[Fact]
