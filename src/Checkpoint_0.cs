@@ -78,8 +78,8 @@ public class Checkpoint_0 : MonoBehaviour {
 		blueControl = d_blueplayer_0_ui.gameObject.GetComponent<ChoicePlayer_0> () as ChoicePlayer_0;
 		yellowControl = d_yellowplayer_0_ui.gameObject.GetComponent<ChoicePlayer_0> () as ChoicePlayer_0;
 
-		// playerDressIndex is never loaded here, so the preview always starts at playerDress[0],
-		// whatever outfit is saved.
+		// The preview and the outfit cycle start from the saved outfit.
+		playerDressIndex = playerControl.playerDress;
 		playerbg.sprite = playerDress [playerDressIndex];
 
 		// A player who has already passed level 1 skips the title film and goes straight to level

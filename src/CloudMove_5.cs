@@ -58,7 +58,7 @@ public class CloudMove_5 : MonoBehaviour
         // Moves the player by the same step as the cloud so the player rides along.
         if (player_5_cloudmove == collision.gameObject)
         {
-            if ((time >= 0) && (time <= 60))
+            if ((time >= 1) && (time <= 60))
             {
                 //向右运动
                 player_5_cloudmove.transform.Translate(new Vector3(1, 0, 0) * speed_5_cloudmove * Time.deltaTime);
