@@ -33,8 +33,8 @@ public class Back_0 : MonoBehaviour {
 		if (alpha_1 >= 0.95f) {
 			// This needs an object named "PlayerManager" with a Date_0 component in the scene.
 			// Otherwise the lookup returns null and the next calls throw.
-			GameObject playerMangerObject = GameObject.Find ("PlayerManager") as GameObject;
-			Date_0 playerControl = playerMangerObject.GetComponent<Date_0> () as Date_0;
+			GameObject playerManagerObject = GameObject.Find ("PlayerManager");
+			Date_0 playerControl = playerManagerObject.GetComponent<Date_0> ();
 
 			playerControl.Save ();
 

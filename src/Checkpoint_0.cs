@@ -72,11 +72,11 @@ public class Checkpoint_0 : MonoBehaviour {
 		playerManager = GameObject.Find ("PlayerManager");
 		playerbg = player.gameObject.GetComponent<SpriteRenderer> ();
 
-		playerControl =  playerManager.gameObject.GetComponent<Date_0> () as Date_0;
+		playerControl = playerManager.gameObject.GetComponent<Date_0> ();
 
-		redControl = d_redplayer_0_ui.gameObject.GetComponent<ChoicePlayer_0> () as ChoicePlayer_0;
-		blueControl = d_blueplayer_0_ui.gameObject.GetComponent<ChoicePlayer_0> () as ChoicePlayer_0;
-		yellowControl = d_yellowplayer_0_ui.gameObject.GetComponent<ChoicePlayer_0> () as ChoicePlayer_0;
+		redControl = d_redplayer_0_ui.gameObject.GetComponent<ChoicePlayer_0> ();
+		blueControl = d_blueplayer_0_ui.gameObject.GetComponent<ChoicePlayer_0> ();
+		yellowControl = d_yellowplayer_0_ui.gameObject.GetComponent<ChoicePlayer_0> ();
 
 		// The preview and the outfit cycle start from the saved outfit.
 		playerDressIndex = playerControl.playerDress;

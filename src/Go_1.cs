@@ -33,8 +33,8 @@ public class Go_1 : MonoBehaviour {
 	private void Start() {
 		rotateSpeed_1_go = 600f;
 
-		playerManager_1_go = GameObject.Find ("PlayerManager") as GameObject;
-		playerControl_1_go = playerManager_1_go.gameObject.GetComponent<Date_0> () as Date_0;
+		playerManager_1_go = GameObject.Find ("PlayerManager");
+		playerControl_1_go = playerManager_1_go.gameObject.GetComponent<Date_0> ();
 	}
 
  	private void FixedUpdate() {

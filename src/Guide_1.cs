@@ -12,8 +12,8 @@ public class Guide_1 : MonoBehaviour {
 	private Date_0 playerControl_1_guide;
 
 	private void Start() {
-		playerManager_1_guide = GameObject.Find ("PlayerManager") as GameObject;
-		playerControl_1_guide = playerManager_1_guide.gameObject.GetComponent<Date_0> () as Date_0;
+		playerManager_1_guide = GameObject.Find ("PlayerManager");
+		playerControl_1_guide = playerManager_1_guide.gameObject.GetComponent<Date_0> ();
 		// Returning players who have already passed level 1 skip the guide.
 		if (playerControl_1_guide.go_1) {
 			gameObject.SetActive (false);
