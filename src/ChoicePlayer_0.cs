@@ -10,13 +10,11 @@ public class ChoicePlayer_0 : MonoBehaviour {
 
 	private void FixedUpdate() {
 		if (isBeChoice) {
-			Vector3 a = gameObject.transform.position;
-			if (a.y < 0f) {
+			if (gameObject.transform.position.y < 0f) {
 				gameObject.transform.Translate(new Vector3 (0f, 1f, 0f) * 2f * Time.deltaTime);
 			}
 		}else {
-			Vector3 b = gameObject.transform.position;
-			if (b.y > -2f) {
+			if (gameObject.transform.position.y > -2f) {
 				gameObject.transform.Translate(new Vector3 (0f, 1f, 0f) * -2f * Time.deltaTime);
 			}
 		}

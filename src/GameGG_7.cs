@@ -15,7 +15,7 @@ public class GameGG_7 : MonoBehaviour
 
     private int time_7_gg;
     private int stayTime_7_gg;
-    int a;
+    int jumpOffset;
     int jumpTime = 50;
 
     // Use this for initialization
@@ -35,19 +35,17 @@ public class GameGG_7 : MonoBehaviour
 
         // The threshold uses the previous random offset, so hop intervals vary between 50 and 69
         // steps.
-        if(jumpTime >= 60 + a)
+        if(jumpTime >= 60 + jumpOffset)
         {
-            a = Random.Range(-10, 10);
+            jumpOffset = Random.Range(-10, 10);
             // Jump force ranges from 310 to 329.
-            player_7_gg.GetComponent<Rigidbody2D>().AddForce(new Vector2(0, 1) * (320+a));
+            player_7_gg.GetComponent<Rigidbody2D>().AddForce(new Vector2(0, 1) * (320+jumpOffset));
             jumpTime = 0;
         }
 
         if (time_7_gg >= 170)
         {
-            Vector3 bigBlackBackground = bigBlackBackground_7_gg.transform.localScale;
-
-            if(bigBlackBackground.x > 1)
+            if(bigBlackBackground_7_gg.transform.localScale.x > 1)
             {
                 bigBlackBackground_7_gg.transform.localScale -= new Vector3(0.02f, 0.02f, 0f);
             }
