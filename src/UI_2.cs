@@ -22,7 +22,7 @@ public class UI_2 : MonoBehaviour
     private void Start()
     {
         jumpButtonCD_2_ui = 100;
-        sleepButtonCD_2_ui = 100;;
+        sleepButtonCD_2_ui = 100;
         moveControl_2_ui = player_2_ui.gameObject.GetComponent<Player_2>();
         sleepControl_2_ui = ui_2_ui.gameObject.GetComponent<Sleep_2>();
         playerManager_2_ui = GameObject.Find("PlayerManager");
