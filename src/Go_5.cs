@@ -56,7 +56,7 @@ public class Go_5 : MonoBehaviour
 
         if (player_5_go.transform.localScale.x <= 0)
         {
-            //跳转到下一关
+            //跳转到房间
             if (playerControl_5_go.bingTuGO)
             {
                 // Progress is saved before the load so the saved data includes go_5 and
@@ -64,7 +64,7 @@ public class Go_5 : MonoBehaviour
                 playerControl_5_go.Save();
                 SceneManager.LoadScene("Game007");
             }
-            //跳转到房间
+            //跳转到下一关
             else
             {
                 playerControl_5_go.Save();

@@ -22,7 +22,7 @@ public class UI_1 : MonoBehaviour {
     private Date_0 rankControl_1_ui;
 
     void Start () {
-        // Starting at 100 lets both buttons fire right away, since 100 is past both cooldowns.
+        // Starting at 100 lets a jump (60) fire right away and a flip (120) after 20 steps.
         jumpButtonCD_1_ui = 100;
         sleepButtonCD_1_ui = 100;
 

@@ -3,7 +3,8 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Handles on-screen buttons; cooldowns count physics steps from 100 so both buttons work at once.
+/// Handles on-screen buttons; cooldowns count physics steps from 100, so a jump works at once and
+/// a flip after 20 steps.
 /// </summary>
 public class UI_2 : MonoBehaviour
 {

@@ -22,7 +22,7 @@ public class UI_5 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Starting at 100 lets jump and flip work right away instead of waiting out the cooldown.
+        // Starting at 100 lets a jump work right away and a flip after 20 steps.
         jumpButtonCD_5_ui = 100;
         sleepButtonCD_5_ui = 100;
         moveControl_5_ui = player_5_ui.gameObject.GetComponent<Player_5>();

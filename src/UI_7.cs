@@ -3,8 +3,8 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Drives the chapter-select screen from the PlayerManager's Date component: fades level icons in,
-/// fades cleared ones out, then plays the ending once all six are cleared.
+/// Drives the chapter-select screen from the PlayerManager's Date_0 component: fades level icons
+/// in, fades cleared ones out, then plays the ending once all six are cleared.
 /// </summary>
 public class UI_7 : MonoBehaviour
 {
@@ -34,7 +34,7 @@ public class UI_7 : MonoBehaviour
 
 	void Start ()
 	{
-		// Requires an object named "PlayerManager" carrying a Date component in the scene, or
+		// Requires an object named "PlayerManager" carrying a Date_0 component in the scene, or
 		// Start throws.
 		playerManager_7_ui = GameObject.Find ("PlayerManager");
 		playerManagerControl_7_ui = playerManager_7_ui.gameObject.GetComponent<Date_0> ();
@@ -146,7 +146,7 @@ public class UI_7 : MonoBehaviour
 	public void CheckPoint_1_7 ()
 	{
 		// LoadScene takes effect after this frame, so the flag set on the next line still reaches
-		// the Date component.
+		// the Date_0 component.
 		SceneManager.LoadScene ("Game001");
 		playerManagerControl_7_ui.bingTuGO = true;
 	}
